@@ -40,10 +40,10 @@ namespace RemoteScanning.Example
             settings.Save();
 
             settings = Settings.Load();
-            Console.WriteLine($"Exam: [{settings.LastSubjectCode:0#}] {settings.LastSubjectName} ({settings.LastExamDate}), {settings.LastTestType}");
+            var loadedExam = new Exam(settings.LastSubjectCode, settings.LastSubjectName, settings.LastExamDate, settings.LastTestType);
+            Console.WriteLine($"Exam: {loadedExam}, {loadedExam.TestType}");
             Console.WriteLine($"{settings.StationTextOnLastTestType} / {settings.AuditoriumTextOnLastTestType} / {settings.AuditoriumTextOnLastTestType1} / {settings.AuditoriumTextOnLastTestType2} / {settings.AuditoriumTextNewOnLastTestType}");
             Console.WriteLine($"Audio: {settings.LastSubjectIsAudio}, computer: {settings.LastSubjectIsComputer}, computer with Bo2: {settings.LastSubjectIsComputerWithBo2}, computer by FTC: {settings.LastSubjectIsComputerByFtc}");
-            var loadedExam = new Exam(settings.LastSubjectCode, settings.LastSubjectName, settings.LastExamDate, settings.LastTestType);
             Console.WriteLine($"Exam date: {loadedExam.ExamDateAsDate:d}");
             Console.WriteLine($"Exam directory: {settings.GetExamDirectory(loadedExam)}");
 
