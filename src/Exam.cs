@@ -10,10 +10,6 @@ namespace RemoteScanning.Common
     /// </summary>
     public class Exam
     {
-        private Exam()
-        {
-        }
-
         public Exam(int subjectCode, string subjectName, string examDate, TestTypes testType)
         {
             this.SubjectCode = subjectCode;
@@ -48,7 +44,7 @@ namespace RemoteScanning.Common
             List<Exam> result = new List<Exam>();
             // The resource name uses the enum's numeric value. If it is missing, the stream is
             // null and StreamReader throws.
-            using (var stream = new Exam().GetType().Assembly.GetManifestResourceStream("RemoteScanning.Common.Exams." + (int)testType + ".txt"))
+            using (var stream = typeof(Exam).Assembly.GetManifestResourceStream("RemoteScanning.Common.Exams." + (int)testType + ".txt"))
             {
                 using (StreamReader sr = new StreamReader(stream))
                 {
